@@ -28,3 +28,4 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyFileVersion("1.0.0.0")]
 [assembly: ComVisible(false)]
 [assembly: Guid("D9BE49A7-89F9-4E27-B3C0-27E42A37FF7B")]
+[assembly: InternalsVisibleTo("StudentInfo.Tests")]

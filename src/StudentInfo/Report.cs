@@ -38,9 +38,9 @@ namespace StudentInfo
         static XStringFormat XrightAlign = new XStringFormat();
         static XStringFormat XcenterAlign = new XStringFormat();
         static XFont XtitleFont = new XFont("Arial", 18);
-        static XFont XsubtitleFont = new XFont("Arial", 13, XFontStyle.Italic);
+        static XFont XsubtitleFont = new XFont("Arial", 13, XFontStyleEx.Italic);
         static XFont XtextFont = new XFont("Arial", 9);
-        static XFont XbolderText = new XFont("Arial", 9, XFontStyle.Bold);
+        static XFont XbolderText = new XFont("Arial", 9, XFontStyleEx.Bold);
         private static List<student> students;
         public static EventHandler<bool> DoneReport;
 
@@ -351,7 +351,7 @@ namespace StudentInfo
         {
             pageNumber++;
             PdfPage page = document.AddPage();
-            page.Size = PdfSharp.PageSize.A5;
+            page.Size = PdfSharp.PageSize.A4;
             xG = XGraphics.FromPdfPage(page);
             xT = new XTextFormatter(xG);
             printInterventionDocumentItems((int)page.Width, (int)page.Height, inv);
@@ -466,7 +466,7 @@ namespace StudentInfo
             // 10 points above cT so it sits behind the text baseline.
             xG.DrawRectangle(
                 recordNumber % 2 == 0 ? XBrushes.White : XBrushes.WhiteSmoke,
-                new System.Drawing.Rectangle(leftMargin, cT - 10, rightMargin - leftMargin, rect_height + 7));
+                new XRect(leftMargin, cT - 10, rightMargin - leftMargin, rect_height + 7));
 
             xG.DrawString(s.name, XtextFont, XBrushes.Black, new XRect(leftMargin + 10, cT, 0, 0));
             xG.DrawString(s.register, XtextFont, XBrushes.Black, new XRect(leftMargin + 165, cT, 0, 0));

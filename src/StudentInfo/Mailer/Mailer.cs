@@ -11,9 +11,9 @@ namespace StudentInfo.Mailer
             try {
                 var smtp = new SmtpClient
                 {
-                    Host = "smtp.gmail.com",
-                    Port = 587,
-                    EnableSsl = true,
+                    Host = Properties.Settings.Default.smtp_host,
+                    Port = Properties.Settings.Default.smtp_port,
+                    EnableSsl = Properties.Settings.Default.smtp_ssl,
                     DeliveryMethod = SmtpDeliveryMethod.Network,
                     UseDefaultCredentials = false,
                     Credentials = new NetworkCredential(fromAddress.Address, fromPassword),

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using PdfSharp.Pdf;
+using Xunit;
+using static StudentInfo.Tests.TestSupport;
+
+namespace StudentInfo.Tests
+{
+    public class ReportTests
+    {
+        private static List<student> students()
+        {
+            return new List<student> {
+                Student(8, "A", "Adams", "Amy",
+                    Note("a1", new DateTime(2025, 3, 10)),
+                    Note("a2", new DateTime(2025, 5, 20), archived: true)),
+                Student(8, "B", "Brown", "Bob",
+                    Note("b1", new DateTime(2025, 5, 2)),
+                    Note("b2", new DateTime(2024, 11, 30))),
+                Student(9, "B", "Clark", "Cid",
+                    Note("c1", new DateTime(2025, 5, 15)))
+            };
+        }
+
+        /// <summary>Sets up frmReport as the main window does, lets configure pick the options, and builds the selection.</summary>
+        private static List<student> select(Action<frmReport> configure, out bool show_error)
+        {
+            var report = new frmReport();
+            List<student> all = students();
+            student none = null;
+            report.got_all_students(ref all, ref none);
+            Call(report, "frmReport_Load", null, EventArgs.Empty);
+            configure(report);
+            Call(report, "test_configuration");
+            show_error = Field<bool>(report, "show_error");
+            return Field<List<student>>(report, "_selection");
+        }
+
+        private static void check(frmReport report, string name)
+        {
+            ((dynamic)Field<object>(report, name)).Checked = true;
+        }
+
+        private static string[] titles(List<student> selection)
+        {
+            return selection.SelectMany(s => s.notes.Select(n => n.title)).OrderBy(x => x).ToArray();
+        }
+
+        [Fact]
+        public void Report_selection_follows_the_chosen_students_archive_and_dates()
+        {
+            bool error;
+            var selection = select(r =>
+            {
+                check(r, "rbt_selection_grade");
+                Field<NumericUpDown>(r, "nud_grade").Value = 8;
+                check(r, "cbx_selection_class");
+                Field<ComboBox>(r, "cbx_class_selection").SelectedItem = "B";
+            }, out error);
+            Assert.False(error);
+            Assert.Equal(new[] { "b1", "b2" }, titles(selection));
+
+            selection = select(r => check(r, "cbx_archive_only"), out error);
+            Assert.Equal(new[] { "a2" }, titles(selection));
+
+            selection = select(r =>
+            {
+                check(r, "cbx_selection_archive");
+                check(r, "rbt_time_between");
+                Field<TextBox>(r, "tbx_time_start").Text = "2025-03-01";
+                Field<TextBox>(r, "tbx_time_end").Text = "2025-05-10";
+            }, out error);
+            Assert.Equal(new[] { "a1", "b1" }, titles(selection));
+
+            selection = select(r =>
+            {
+                check(r, "rbt_time_year");
+                Field<NumericUpDown>(r, "nud_time_year").Value = 2025;
+                check(r, "cbx_time_month");
+                Field<ComboBox>(r, "cbx_time_month_selection").SelectedIndex = 4;
+            }, out error);
+            Assert.Equal(new[] { "b1", "c1" }, titles(selection));
+
+            selection = select(r =>
+            {
+                check(r, "rbt_time_before");
+                Field<TextBox>(r, "tbx_time_before").Text = "2024-01-01";
+            }, out error);
+            Assert.True(error);
+            Assert.Empty(selection);
+        }
+
+        [Fact]
+        public void Notes_report_draws_every_note_sorted_by_priority_over_several_pages()
+        {
+            UseFonts();
+            var notes = Enumerable.Range(1, 12).Select(i => Note("note " + i, new DateTime(2025, 1, i), i == 7 ? Priority.HIGH : Priority.LOW)).ToArray();
+            var list = new List<student> { Student(8, "A", "Adams", "Amy", notes), Student(8, "B", "Brown", "Bob", Note("b", new DateTime(2025, 2, 1))) };
+
+            // The save dialog is cancelled: the document stays in Report for the test to read.
+            Assert.Equal(1, AnswerDialogs(DialogResult.Cancel, () => Report.DrawReport(list)));
+
+            var document = (PdfDocument)typeof(Report).GetField("document", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            Assert.True(document.PageCount > 1);
+            Assert.Equal("note 7", list[0].notes[0].title);
+            Assert.Equal(13, (int)typeof(Report).GetField("totalCount", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null));
+        }
+    }
+}
