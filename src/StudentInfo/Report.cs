@@ -217,28 +217,34 @@ namespace StudentInfo
                 
                 xT.DrawString(content, XtextFont, n.archived ? XBrushes.Gray : XBrushes.Black, new XRect(leftMargin + 10, cT, rightMargin - leftMargin - 30, textHeight));
 
-                // Casting truncates the height, so each paragraph can lose up to one point of
-                // vertical space.
                 cT = cT + (int)textHeight;
             }
         }
 
         static double GetTextHeight(this XGraphics gfx, string text, double rectWidth)
         {
-            var singleLineHeight = XtextFont.GetHeight();
-            var totalHeight      = gfx.MeasureString(text, XtextFont).Height;
-            var totalWidth      = gfx.MeasureString(text, XtextFont).Width;
+            // Lays the words out as XTextFormatter does: a word that does not fit in the rest of
+            // the line starts a new one, and so does each line break in the text, but for those at
+            // its end, which draw nothing. Rounded up, because the callers cut the height to whole
+            // points.
+            text = text.Replace("\r\n", "\n").TrimEnd('\r', '\n');
+            if (text.Length == 0) return 0;
 
-            if (totalWidth > rectWidth) {
-                // The extra-line estimate divides by a fixed 290 points, not by rectWidth. For
-                // example, a 700-point-wide line gives ceil(700/290) - 1 = 2 extra lines of
-                // singleLineHeight.
-                var extraLines = (int) Math.Ceiling((totalWidth / 290)) - 1;
-                var desiredHeight = totalHeight + extraLines * singleLineHeight;
-                return desiredHeight;
+            var spaceWidth = gfx.MeasureString("x x", XtextFont).Width - gfx.MeasureString("xx", XtextFont).Width;
+            var lines = 0;
+            foreach (var paragraph in text.Split('\r', '\n'))
+            {
+                lines++;
+                double x = 0;
+                foreach (var word in paragraph.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    var width = gfx.MeasureString(word, XtextFont).Width;
+                    if (x > 0 && x + width > rectWidth) { lines++; x = 0; }
+                    x += width + spaceWidth;
+                }
             }
 
-            return totalHeight;
+            return Math.Ceiling(lines * XtextFont.GetHeight());
         }
 
         private static void printTitles(int leftMargin, int rightMargin, int cT, XGraphics xG) {

@@ -133,9 +133,9 @@ namespace StudentInfo
             }
 
             //STEP 3: set up dates
-            DateTime _before    = DateTime.Today;
-            // Tick 0 is the earliest DateTime, so "Before" alone has no lower bound. The upper
-            // default is midnight today, which leaves out notes added later today.
+            DateTime _before    = DateTime.MaxValue;
+            // Tick 0 is the earliest DateTime, so "Before" alone has no lower bound, and "After"
+            // alone has no upper one.
             DateTime _after     = new DateTime(0);
             if (!rbt_time_all.Checked)
             {

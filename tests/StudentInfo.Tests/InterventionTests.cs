@@ -20,14 +20,14 @@ namespace StudentInfo.Tests
             UseFonts();
         }
 
-        private static string write_registers()
+        private static string write_registers(string comment = "Forgot homework again, second time this week")
         {
             string directory = Path.Combine(Path.GetTempPath(), "Reports-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(directory);
             foreach (var date in new[] { new DateTime(2026, 3, 8), new DateTime(2026, 3, 1) })
             {
                 var register = new Intervention { intervention_date = date, teacher = "Ms Teacher", subject = "Maths", class_name = "A", grade = 8 };
-                register.students.Add(new InterventionStudent("Adams, Amy") { register = "X", offense = "1", comments = "Forgot homework again, second time this week" });
+                register.students.Add(new InterventionStudent("Adams, Amy") { register = "X", offense = "1", comments = comment });
                 register.students.Add(new InterventionStudent("Brown, Bob") { register = "", offense = "", comments = "" });
                 using (var stream = File.Create(directory + Helpers.ToSafeDateString(date) + ".rpt"))
                     new BinaryFormatter().Serialize(stream, register);
@@ -92,6 +92,14 @@ namespace StudentInfo.Tests
                 Assert.Equal(2, document.PageCount);
                 Assert.Equal(595, (int)document.Pages[0].Width.Point);
             }
+        }
+
+        [Fact]
+        public void Register_report_prints_a_long_comment_in_full()
+        {
+            string directory = write_registers(LongText);
+            Click(report_form(directory, false), "btn_generate_Click");
+            Assert.Contains(LongText, PdfText(directory + "Intervention Register 2026-03-01 to 2026-03-08.pdf"));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PdfSharp.Pdf;
@@ -90,6 +91,40 @@ namespace StudentInfo.Tests
             }, out error);
             Assert.True(error);
             Assert.Empty(selection);
+        }
+
+        [Fact]
+        public void A_note_added_today_in_the_main_window_prints_with_all_dates()
+        {
+            ClearData();
+            string pdf = Path.Combine(Path.GetTempPath(), "notes-today-" + Guid.NewGuid().ToString("N") + ".pdf");
+            var main = MainWith(Student(8, "A", "Adams", "Amy"));
+            Field<ListBox>(main, "lbx_students").SelectedIndex = 0;
+            Field<TextBox>(main, "tbx_note_title").Text = "Late";
+            Field<TextBox>(main, "tbx_new_note").Text = "Late for class today";
+            Click(main, "btn_add_note_Click");
+
+            var report = new frmReport();
+            List<student> all = Field<List<student>>(main, "students");
+            student selected = all[0];
+            report.got_all_students(ref all, ref selected);
+            Call(report, "frmReport_Load", null, EventArgs.Empty);
+            Click(report, "btn_next_Click");
+            SaveDialogAs(pdf, () => Click(report, "btn_next_Click"));
+
+            Assert.Contains("Late for class today", PdfText(pdf));
+        }
+
+        [Fact]
+        public void Notes_report_prints_a_long_note_in_full()
+        {
+            UseFonts();
+            string pdf = Path.Combine(Path.GetTempPath(), "notes-long-" + Guid.NewGuid().ToString("N") + ".pdf");
+            var list = new List<student> { Student(8, "A", "Adams", "Amy", Note("Late", new DateTime(2025, 1, 1))) };
+            list[0].notes[0].note_content = LongText;
+            SaveDialogAs(pdf, () => Report.DrawReport(list));
+
+            Assert.Contains(LongText, PdfText(pdf));
         }
 
         [Fact]

@@ -22,6 +22,9 @@ namespace StudentInfo.Tests
         public static readonly string DataDirectory = Path.Combine(Home, "StudentInfo");
         public static readonly string RepoRoot = find_repo_root();
 
+        /// <summary>A note or comment long enough to wrap over several lines.</summary>
+        public static readonly string LongText = string.Join(" ", Enumerable.Repeat("Came late to class again and did not bring the reading book; spoke to her about planning the week ahead.", 5));
+
         static TestSupport()
         {
             PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
@@ -88,6 +91,42 @@ namespace StudentInfo.Tests
                 timer.Stop();
             }
             return answered;
+        }
+
+        /// <summary>
+        /// Runs action and answers the save dialog it opens by typing path as the file name and
+        /// pressing Save. Opening the saved PDF afterwards has no viewer under Mono and throws.
+        /// </summary>
+        public static void SaveDialogAs(string path, Action action)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        var controls = f.Controls.Cast<Control>().ToArray();
+                        controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        controls.OfType<Button>().First(b => b.Text.Contains("Save")).PerformClick();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    action();
+                }
+                catch (System.ComponentModel.Win32Exception) { }
+                timer.Stop();
+            }
+        }
+
+        /// <summary>The text of a PDF as pdftotext reads it, with each run of white space as one space.</summary>
+        public static string PdfText(string path)
+        {
+            var process = Process.Start(new ProcessStartInfo("pdftotext", "\"" + path + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            return System.Text.RegularExpressions.Regex.Replace(text, @"\s+", " ");
         }
 
         /// <summary>Starts a stand-in server and waits until its port answers.</summary>
