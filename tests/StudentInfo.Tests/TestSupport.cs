@@ -75,22 +75,7 @@ namespace StudentInfo.Tests
         /// </summary>
         public static int AnswerDialogs(DialogResult answer, Action action)
         {
-            int answered = 0;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    {
-                        f.DialogResult = answer;
-                        answered++;
-                    }
-                };
-                timer.Start();
-                action();
-                timer.Stop();
-            }
-            return answered;
+            return OnDialogs(f => f.DialogResult = answer, action);
         }
 
         /// <summary>
@@ -99,25 +84,37 @@ namespace StudentInfo.Tests
         /// </summary>
         public static void SaveDialogAs(string path, Action action)
         {
+            try
+            {
+                OnDialogs(f =>
+                {
+                    var controls = f.Controls.Cast<Control>().ToArray();
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    controls.OfType<Button>().First(b => b.Text.Contains("Save")).PerformClick();
+                }, action);
+            }
+            catch (System.ComponentModel.Win32Exception) { }
+        }
+
+        /// <summary>Runs action and hands every modal dialog it opens to answer; returns how many were handed.</summary>
+        private static int OnDialogs(Action<Form> answer, Action action)
+        {
+            int answered = 0;
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
-                        var controls = f.Controls.Cast<Control>().ToArray();
-                        controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                        controls.OfType<Button>().First(b => b.Text.Contains("Save")).PerformClick();
+                        answer(f);
+                        answered++;
                     }
                 };
                 timer.Start();
-                try
-                {
-                    action();
-                }
-                catch (System.ComponentModel.Win32Exception) { }
+                action();
                 timer.Stop();
             }
+            return answered;
         }
 
         /// <summary>The text of a PDF as pdftotext reads it, with each run of white space as one space.</summary>
