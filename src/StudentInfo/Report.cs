@@ -65,7 +65,8 @@ namespace StudentInfo
         
         public static void DrawReport(List<student> _students)
         {
-            students = _students;
+            // A student without notes has nothing to print, so only those with notes are kept.
+            students = _students.Where(x => x.notes.Count > 0).ToList();
 
             // Sort the notes by priority and archived
             students.ForEach(x => x.notes.Sort((a, b) => {
@@ -153,26 +154,28 @@ namespace StudentInfo
             new XRect(rightMargin - 100, bottomMargin, 100, 0),
             XrightAlign);
 
-            printTitles(leftMargin, rightMargin, cT, xG);
+            // With no notes at all the page keeps only its title block.
+            if (entryCount > 0) printTitles(leftMargin, rightMargin, cT, xG);
 
             cT += 21;
 
             bool first = true;
-            while(cT + 20 < bottomThreshold)
+            while(totalCount < entryCount && cT + 20 < bottomThreshold)
             {   
                 // Only a student's first note (recordNumber 0) gets a heading, and only if the
                 // heading and one record both fit (41 = 21 for the heading plus 20 for the
-                // record). The first pass skips this because the heading was already drawn above
-                // the loop.
-                if (!first && recordNumber == 0 && cT + 41 < bottomThreshold) {
+                // record); else the student starts the next page. The first pass skips this
+                // because the heading was already drawn above the loop.
+                if (!first && recordNumber == 0) {
+                    if (cT + 41 >= bottomThreshold) break;
                     printTitles(leftMargin, rightMargin, cT, xG);
                     cT += 21;
                 }
 
                 first = false;
 
-                // The loop assumes every student from currentGroup onward has at least one note. A
-                // student with an empty notes list would make this index fail.
+                // DrawReport kept only students with notes, so every student from currentGroup
+                // onward has at least one.
                 printRecord(leftMargin, rightMargin, ref cT, xG, students[currentGroup].notes[recordNumber]);
 
                 cT += 20;
@@ -313,11 +316,11 @@ namespace StudentInfo
 
             if (!string.IsNullOrEmpty(mail))
             {
-                var efrom = new System.Net.Mail.MailAddress(Configuration.system_email, Configuration.name);
-
                 //Split the string of addresses provided
                 foreach(var address in mail.Split(';'))
                 {
+                    bool result;
+                    try {
                     //Decide destination name
                     string name;
                     if (address == Configuration.report_email) {
@@ -325,14 +328,13 @@ namespace StudentInfo
                     } else if (address == Configuration.email) {
                         name = Configuration.name;
                     } else {
-                        // Here the address must contain '@'. Without it, Substring(0, -1) throws,
-                        // and this sits outside the try.
+                        // An address without '@', or an empty one, throws here and is reported as
+                        // not sent.
                         name = address.Substring(0, address.IndexOf('@'));
                     }
                     
+                    var efrom = new System.Net.Mail.MailAddress(Configuration.system_email, Configuration.name);
                     var eto = new System.Net.Mail.MailAddress(address, name);
-                    bool result;
-                    try {
                         // Each recipient is sent the mail separately. DoneReport fires once per
                         // address with that address's result, so listeners see several events for
                         // a multi-address list.
@@ -419,7 +421,7 @@ namespace StudentInfo
             cT += 21;
 
             bool first = true;
-            while (cT + 20 < bottomThreshold)
+            while (recordNumber < inv.students.Count && cT + 20 < bottomThreshold)
             {
                 // This branch can only fire if recordNumber is 0 on a later pass, which happens
                 // after a page break at the first student of a form.

@@ -45,6 +45,16 @@ namespace StudentInfo
         public string student_mail;
         public bool archived;
         public List<note> notes = new List<note>();
+
+        /// <summary>
+        /// A copy with its own notes list, to filter without touching this student's notes.
+        /// </summary>
+        public student copy()
+        {
+            student s = (student)MemberwiseClone();
+            s.notes = new List<note>(notes);
+            return s;
+        }
     }
 
     public static class Helpers

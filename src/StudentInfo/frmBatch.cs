@@ -104,6 +104,7 @@ namespace StudentInfo
                 {                    
                     cbx_delete_class.Enabled = true;
                     lbl_delete_count.Text = "No Students to Display";
+                    selected_students.Clear();
 
                     String[] classes = (from x in loaded_students
                                         where x.grade.ToString() == cbx_delete_grade.SelectedItem.ToString()
@@ -206,10 +207,20 @@ namespace StudentInfo
                 if (File.Exists(path))
                 {
                     Stream s = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+                    try
+                    {
                     student[] imp = (student[])f.Deserialize(s);
                     import_students.Clear();
                     import_students.AddRange(imp.Where(x => x.archived == false).ToList());
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("The specified file is not a student data file.", "Invalid File", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
+                    finally
+                    {
                     s.Close();
+                    }
                 }
                 else
                 {
@@ -274,6 +285,7 @@ namespace StudentInfo
                 {
                     cbx_exp_class.Enabled = true;
                     lbl_exp_count.Text = "No Students to Display";
+                    selected_students.Clear();
 
                     String[] classes = (from x in loaded_students
                                         where x.grade.ToString() == cbx_exp_grade.SelectedItem.ToString()
@@ -346,6 +358,9 @@ namespace StudentInfo
             cbx_inp_grade.Items.Clear();
             cbx_inp_grade.Items.Add("All Grades");
             cbx_inp_grade.Items.AddRange(grades);
+            // A newly loaded file starts with nothing chosen to import.
+            selected_students.Clear();
+            display_selection(lbx_inp, lbl_inp_count);
         }
 
         private void cbx_inp_grade_SelectedIndexChanged(object sender, EventArgs e)
@@ -370,6 +385,7 @@ namespace StudentInfo
                 {
                     cbx_inp_class.Enabled = true;
                     lbl_inp_count.Text = "No Students to Display";
+                    selected_students.Clear();
 
                     String[] classes = (from x in import_students
                                         where x.grade.ToString() == cbx_inp_grade.SelectedItem.ToString()
@@ -410,7 +426,7 @@ namespace StudentInfo
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            int count = import_students.Count();
+            int count = selected_students.Count();
             if (count == 0)
             {
                 MessageBox.Show("No Students to Import", "No Students");
@@ -421,7 +437,7 @@ namespace StudentInfo
             List<student> to_import = new List<student>();
 
             //check for duplicates
-            foreach(student s in import_students)
+            foreach(student s in selected_students)
             {
                 if(loaded_students.Where(x => x.first_name + x.class_name + x.grade.ToString() + x.last_name + x.male_female.ToString() == 
                 s.first_name + s.class_name + s.grade.ToString() + s.last_name + s.male_female.ToString()).Count() > 0)

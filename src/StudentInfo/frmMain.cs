@@ -223,8 +223,6 @@ namespace StudentInfo
             student selected = selected_student();
             report.got_all_students(ref students, ref selected);
             report.ShowDialog();
-            // frmReport filters the notes of the students it was given, so read them again.
-            refreshDataSource(true);
         }
 
         private void btn_intervention_Click(object sender, EventArgs e)

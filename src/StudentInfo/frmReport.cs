@@ -84,8 +84,6 @@ namespace StudentInfo
             //STEP 1: create _selection
             if (rbt_selection_all.Checked)
             {
-                // This shares the parent's list itself, so the note filters below change the
-                // parent's students directly.
                 _selection = students;
             }
             else if (rbt_selection_grade.Checked)
@@ -110,6 +108,8 @@ namespace StudentInfo
                 _selection = new List<student>();
                 _selection.Add(single_selected);
             }
+            // The note filters below work on copies, so the parent's students keep all their notes.
+            _selection = _selection.Select(x => x.copy()).ToList();
 
             //STEP 2: archive contextual screening
             if (!cbx_selection_archive.Checked)
@@ -183,9 +183,8 @@ namespace StudentInfo
                 // year 0.
                 int year = Math.Max(1, (int)nud_time_year.Value);
                 _after  = new DateTime(year, 1, 1);
-                // Whole last second is included; a note at 23:59:59.5 on 31 December is still
-                // dropped.
-                _before = new DateTime(year, 12, 31, 23, 59, 59);
+                // The last tick of 31 December, so the whole last second is included.
+                _before = new DateTime(year, 12, 31, 23, 59, 59, 999).AddTicks(9999);
 
                 if (cbx_time_month.Checked)
                 {

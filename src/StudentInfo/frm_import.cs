@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using NPOI.XSSF.UserModel;
 
@@ -95,7 +96,9 @@ namespace StudentInfo
                         string[] headers;
                         if (sh.GetRow(0) != null)
                         {
-                            headers = new string[sh.GetRow(0).Cells.Count];
+                            // Sized to the last header's column, so a blank or skipped column
+                            // keeps an empty slot of its own.
+                            headers = Enumerable.Repeat("", sh.GetRow(0).LastCellNum).ToArray();
                             foreach (NPOI.SS.UserModel.ICell hd in sh.GetRow(0).Cells) //this loops through all the headers found in the unknown spreadsheet
                             {
                                 //find the headers in the excel table
@@ -144,13 +147,15 @@ namespace StudentInfo
                                     // header from also being tried as a student header.
                                     if (sName.Contains("parent") || sName.Contains("ouer"))
                                     {
+                                        // "phone" holds "one", which does not mean parent one.
+                                        sName = sName.Replace("phone", " ");
                                         if ((sName.Contains("one") || sName.Contains("1")) && (sName.Contains("naam") || sName.Contains("name")))
                                         {
                                             iP1N = hd.ColumnIndex;
                                             continue;
                                         }
                                         // "no" is a substring of many words, so it also matches
-                                        // headers such as "phone" or "nommer". A name header is
+                                        // headers such as "nommer" or "note". A name header is
                                         // only safe from this test because the name test runs
                                         // first.
                                         if ((sName.Contains("one") || sName.Contains("1")) && (sName.Contains("number") || sName.Contains("no")))
@@ -238,11 +243,12 @@ namespace StudentInfo
                         {
                             // Each row array has one slot per header and is indexed by column,
                             // matching the indices the caller receives in the mapping. Cells that
-                            // are absent stay null rather than "".
+                            // are absent stay null rather than "", and cells right of the last
+                            // header, which no mapping can choose, are left out.
                             string[] split = new string[headers.Length];
                             foreach (NPOI.SS.UserModel.ICell cell in sh.GetRow(i).Cells)
                             {
-                                split[cell.ColumnIndex] = get_string_value(cell);
+                                if (cell.ColumnIndex < split.Length) split[cell.ColumnIndex] = get_string_value(cell);
                             }
                             data.Add(split);
                         }
@@ -264,11 +270,11 @@ namespace StudentInfo
         /// Turns any cell into text. A numeric value goes through double.ToString, so a date stored
         /// as a number comes back as its serial number, for example "36526", and decimals follow
         /// the current culture. Booleans come back as "True" or "False", and blanks and unknown
-        /// types give "".
+        /// types give "". A formula cell gives its cached result the same way.
         /// </summary>
         private string get_string_value(NPOI.SS.UserModel.ICell s)
         {
-            switch (s.CellType)
+            switch (s.CellType == NPOI.SS.UserModel.CellType.Formula ? s.CachedFormulaResultType : s.CellType)
             {
                 case NPOI.SS.UserModel.CellType.Numeric:
                     double d = s.NumericCellValue;

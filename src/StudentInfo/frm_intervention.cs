@@ -62,6 +62,7 @@ namespace StudentInfo
         private string[] students;
 
         private string current_file_name;
+        private InterventionStudent shown_student;
 
         //controls
         private IContainer components = null;
@@ -258,8 +259,14 @@ namespace StudentInfo
                 if (File.Exists(file_name))
                 {
                     Stream read_stream = new FileStream(file_name, FileMode.Open, FileAccess.Read, FileShare.Read);
+                    try
+                    {
                     this.intervention = (Intervention)formatter.Deserialize(read_stream);
+                    }
+                    finally
+                    {
                     read_stream.Close();
+                    }
                 }
             }
         }
@@ -270,6 +277,8 @@ namespace StudentInfo
 
             if (index == -1) { return; }
 
+            // Keeps what was typed for the student shown before, when another one is clicked.
+            this.save_intervention_item(this.intervention.students.IndexOf(this.shown_student));
             this.fill_information(index);
 
             if (index < this.lbx_students.Items.Count - 1)
@@ -294,6 +303,7 @@ namespace StudentInfo
         private void fill_information(int index)
         {
             InterventionStudent student = this.intervention.students[index];
+            this.shown_student = student;
 
             this.lbl_student.Text = student.name;
 
@@ -326,6 +336,8 @@ namespace StudentInfo
         {
             this.pnl_hide.Visible = false;
 
+            this.lbx_students.Items.Clear();
+            this.lbx_students.Items.AddRange(this.students);
             this.lbx_students.SelectedIndex = 0;
             this.fill_information(0);
         }
@@ -351,6 +363,9 @@ namespace StudentInfo
                 this.current_file_name = this.files[index];
                 this.refreshDataSource(this.current_file_name, true);
 
+                // The register lists the students it was saved with, whatever the class holds now.
+                this.lbx_students.Items.Clear();
+                this.lbx_students.Items.AddRange(this.intervention.students.Select(x => x.name).ToArray());
                 this.lbx_students.SelectedIndex = 0;
                 this.dtp_date.Value = this.intervention.intervention_date;
                 this.fill_information(0);

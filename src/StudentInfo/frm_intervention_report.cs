@@ -44,9 +44,10 @@ namespace StudentInfo
             List<Intervention> registers = new List<Intervention>();
             foreach (string name in clb_registers.CheckedItems)
             {
-                Stream read_stream = new FileStream(directory + name + ".rpt", FileMode.Open, FileAccess.Read, FileShare.Read);
-                registers.Add((Intervention)formatter.Deserialize(read_stream));
-                read_stream.Close();
+                using (Stream read_stream = new FileStream(directory + name + ".rpt", FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    registers.Add((Intervention)formatter.Deserialize(read_stream));
+                }
             }
 
             string save = null;

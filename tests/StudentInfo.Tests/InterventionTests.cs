@@ -66,14 +66,26 @@ namespace StudentInfo.Tests
             var registers = Field<ListBox>(form, "lbx_registers");
             Assert.Equal(new object[] { "2026-03-04" }, registers.Items.Cast<object>());
 
-            form = new frm_intervention("8\\A", new[] { "Adams, Amy", "Brown, Bob" });
+            // The class has grown since: the register still lists the students it was saved with.
+            form = new frm_intervention("8\\A", new[] { "Adams, Amy", "Brown, Bob", "Clark, Cid" });
             Call(form, "frm_intervention_Load", null, EventArgs.Empty);
             Field<ListBox>(form, "lbx_registers").SelectedIndex = 0;
+            var students = Field<ListBox>(form, "lbx_students");
+            Assert.Equal(new object[] { "Adams, Amy", "Brown, Bob" }, students.Items.Cast<object>());
             Assert.Equal("Late", Field<TextBox>(form, "tbx_comments").Text);
-            Field<ListBox>(form, "lbx_students").SelectedIndex = 1;
+            students.SelectedIndex = 1;
             Assert.Equal("Talking", Field<TextBox>(form, "tbx_comments").Text);
             Assert.Equal("2", Field<TextBox>(form, "tbx_offense").Text);
             Assert.Equal("Maths", Field<TextBox>(form, "tbx_subject").Text);
+
+            // What is typed stays with the student when another one is clicked in the list.
+            Field<TextBox>(form, "tbx_comments").Text = "Shouting";
+            students.SelectedIndex = 0;
+            students.SelectedIndex = 1;
+            Assert.Equal("Shouting", Field<TextBox>(form, "tbx_comments").Text);
+
+            Click(form, "btn_new_register_Click");
+            Assert.Equal(3, students.Items.Count);
         }
 
         [Fact]
@@ -120,6 +132,23 @@ namespace StudentInfo.Tests
                 Click(form, "btn_generate_Click");
                 Assert.Contains("teacher@example.com: sent", Field<Label>(form, "lbl_status").Text);
                 form.Close();
+
+                // With no own address set, "mail me" is not sent, and the report address still is.
+                Configuration.email = "";
+                Configuration.report_email = "head@example.com";
+                form = report_form(write_registers(), true);
+                Field<CheckBox>(form, "cbx_mail_report").Checked = true;
+                Click(form, "btn_generate_Click");
+                Assert.StartsWith(": not sent\nhead@example.com: sent", Field<Label>(form, "lbl_status").Text);
+                Configuration.email = "teacher@example.com";
+                Configuration.report_email = "";
+
+                // With no sending account set, nothing is sent.
+                Configuration.system_email = "";
+                form = report_form(write_registers(), true);
+                Click(form, "btn_generate_Click");
+                Assert.Contains("teacher@example.com: not sent", Field<Label>(form, "lbl_status").Text);
+                Configuration.system_email = "sender@example.com";
 
                 // Mono's MailMessage keeps the attached PDF open, so the second run writes to another folder.
                 Settings.Default["smtp_port"] = 2599;

@@ -63,6 +63,41 @@ namespace StudentInfo.Tests
         }
 
         [Fact]
+        public void Excel_import_reads_headers_with_gaps_cells_past_the_headers_and_formulas()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "students-gaps.xlsx");
+            var workbook = new XSSFWorkbook();
+            var sheet = workbook.CreateSheet("Class");
+            var row = sheet.CreateRow(0);
+            row.CreateCell(1).SetCellValue("First Name");
+            row.CreateCell(2).SetCellValue("Surname");
+            row.CreateCell(4).SetCellValue("Grade");
+            row.CreateCell(5).SetCellValue("Class");
+            row = sheet.CreateRow(1);
+            row.CreateCell(1).SetCellValue("Anna");
+            row.CreateCell(2).SetCellValue("Smith");
+            row.CreateCell(4).SetCellFormula("4*2");
+            row.CreateCell(5).SetCellValue("B");
+            row.CreateCell(7).SetCellValue("no header");
+            workbook.GetCreationHelper().CreateFormulaEvaluator().EvaluateAll();
+            using (var stream = File.Create(path)) workbook.Write(stream);
+
+            var main = new frmMain();
+            var import = new frm_import();
+            import.done += Handler<int[]>(main, "import_done");
+            bool loaded = false;
+            Assert.Equal(0, AnswerDialogs(DialogResult.OK, () => loaded = (bool)Call(import, "populateSpreadsheet", path)));
+            Assert.True(loaded);
+            Assert.Equal(4, Field<ComboBox>(import, "cbx_grade").SelectedIndex);
+            AnswerDialogs(DialogResult.OK, () => Click(import, "btn_import_Click"));
+
+            student anna = Saved().Single();
+            Assert.Equal("Smith", anna.last_name);
+            Assert.Equal(8, anna.grade);
+            Assert.Equal("B", anna.class_name);
+        }
+
+        [Fact]
         public void Batch_export_then_import_skips_duplicates_and_archived_students()
         {
             string path = Path.Combine(Path.GetTempPath(), "students-export.bin");
@@ -74,6 +109,7 @@ namespace StudentInfo.Tests
                 Student(9, "B", "Clark", "Cid")
             };
             exporter.selected_students[2].archived = true;
+            exporter.selected_students.Add(Student(9, "B", "Dunn", "Dan"));
             AnswerDialogs(DialogResult.OK, () => Call(exporter, "refreshDataSource", true, path));
             Assert.True(File.Exists(path));
 
@@ -81,12 +117,20 @@ namespace StudentInfo.Tests
             var batch = new frmBatch(new List<student>(Field<List<student>>(main, "students")));
             batch.import_selection += Handler<List<student>>(main, "batch_import_selection");
             Call(batch, "refreshDataSource", false, path);
-            Assert.Equal(2, batch.import_students.Count);
+            Call(batch, "refresh_import_grades");
+            Assert.Equal(3, batch.import_students.Count);
+            Field<ComboBox>(batch, "cbx_inp_grade").SelectedItem = "9";
+            Field<ComboBox>(batch, "cbx_inp_class").SelectedItem = "A";
             AnswerDialogs(DialogResult.OK, () => Click(batch, "btnImport_Click"));
 
             List<student> saved = Saved();
             Assert.Equal(new[] { "Adams", "Brown" }, saved.Select(x => x.last_name));
             Assert.Equal("n", saved[0].notes.Single().title);
+
+            // A file that is no data file is reported, and let go of.
+            File.WriteAllText(path, "not a data file");
+            Assert.Equal(1, AnswerDialogs(DialogResult.OK, () => Call(batch, "refreshDataSource", false, path)));
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
         }
 
         [Fact]
@@ -96,7 +140,11 @@ namespace StudentInfo.Tests
             var batch = new frmBatch(new List<student>(Field<List<student>>(main, "students")));
             batch.delete_selection += Handler<List<student>>(main, "batch_delete_selection");
             Call(batch, "frmBatch_Load", null, EventArgs.Empty);
+            Field<ComboBox>(batch, "cbx_delete_grade").SelectedItem = "All Grades";
             Field<ComboBox>(batch, "cbx_delete_grade").SelectedItem = "8";
+            AnswerDialogs(DialogResult.Yes, () => Click(batch, "btnDelete_Click"));
+            Assert.Equal(4, Saved().Count);
+
             Field<ComboBox>(batch, "cbx_delete_class").SelectedItem = "A";
             Assert.Equal(2, batch.selected_students.Count);
             AnswerDialogs(DialogResult.Yes, () => Click(batch, "btnDelete_Click"));

@@ -94,6 +94,22 @@ namespace StudentInfo.Tests
         }
 
         [Fact]
+        public void Report_filters_leave_the_main_windows_students_whole()
+        {
+            var report = new frmReport();
+            List<student> all = students();
+            student none = null;
+            report.got_all_students(ref all, ref none);
+            Call(report, "frmReport_Load", null, EventArgs.Empty);
+            Call(report, "test_configuration");
+            check(report, "cbx_archive_only");
+            Call(report, "test_configuration");
+
+            Assert.Equal(new[] { "a2" }, titles(Field<List<student>>(report, "_selection")));
+            Assert.Equal(5, all.Sum(s => s.notes.Count));
+        }
+
+        [Fact]
         public void A_note_added_today_in_the_main_window_prints_with_all_dates()
         {
             ClearData();
@@ -125,6 +141,23 @@ namespace StudentInfo.Tests
             SaveDialogAs(pdf, () => Report.DrawReport(list));
 
             Assert.Contains(LongText, PdfText(pdf));
+        }
+
+        [Fact]
+        public void Notes_report_leaves_out_students_without_notes_and_heads_each_student()
+        {
+            UseFonts();
+            string pdf = Path.Combine(Path.GetTempPath(), "notes-heads-" + Guid.NewGuid().ToString("N") + ".pdf");
+            // Six notes end the first student where a note still fits on the A5 page but the next
+            // student's heading and a note do not.
+            var notes = Enumerable.Range(1, 6).Select(i => Note("a" + i, new DateTime(2025, 1, i))).ToArray();
+            var list = new List<student> { Student(8, "A", "Adams", "Amy", notes), Student(8, "A", "Baker", "Ben"), Student(8, "B", "Brown", "Bob", Note("b1", new DateTime(2025, 2, 1))) };
+            SaveDialogAs(pdf, () => Report.DrawReport(list));
+            Assert.Contains("Grade 8 B - Brown, Bob", PdfText(pdf));
+
+            File.Delete(pdf);
+            SaveDialogAs(pdf, () => Report.DrawReport(new List<student> { Student(8, "A", "Baker", "Ben") }));
+            Assert.Contains("Version", PdfText(pdf));
         }
 
         [Fact]

@@ -9,7 +9,7 @@ namespace StudentInfo.Mailer
         public static bool SendMail(MailAddress fromAddress, MailAddress toAddress, string fromPassword, string subject, string body, string[] attachments = null)
         {
             try {
-                var smtp = new SmtpClient
+                using (var smtp = new SmtpClient
                 {
                     Host = Properties.Settings.Default.smtp_host,
                     Port = Properties.Settings.Default.smtp_port,
@@ -18,7 +18,7 @@ namespace StudentInfo.Mailer
                     UseDefaultCredentials = false,
                     Credentials = new NetworkCredential(fromAddress.Address, fromPassword),
                     Timeout = 15000
-                };
+                })
                 using (var message = new MailMessage(fromAddress, toAddress)
                 {
                     Subject = subject,
