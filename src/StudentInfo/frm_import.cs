@@ -102,8 +102,7 @@ namespace StudentInfo
                             foreach (NPOI.SS.UserModel.ICell hd in sh.GetRow(0).Cells) //this loops through all the headers found in the unknown spreadsheet
                             {
                                 //find the headers in the excel table
-                                string sName = "";
-                                sName = get_string_value(hd); //the real header text
+                                string sName = get_string_value(hd); //the real header text
                                 // Each header is stored at its column index, so a position in the
                                 // combo box list equals the spreadsheet column number. That is why
                                 // the guessed indices below can be used directly as SelectedIndex
@@ -277,8 +276,7 @@ namespace StudentInfo
             switch (s.CellType == NPOI.SS.UserModel.CellType.Formula ? s.CachedFormulaResultType : s.CellType)
             {
                 case NPOI.SS.UserModel.CellType.Numeric:
-                    double d = s.NumericCellValue;
-                    return d.ToString();
+                    return s.NumericCellValue.ToString();
                 case NPOI.SS.UserModel.CellType.String:
                     return s.StringCellValue;
                 case NPOI.SS.UserModel.CellType.Formula:
@@ -288,8 +286,7 @@ namespace StudentInfo
                 case NPOI.SS.UserModel.CellType.Blank:
                     return "";
                 case NPOI.SS.UserModel.CellType.Boolean:
-                    bool b = s.BooleanCellValue;
-                    return b.ToString();
+                    return s.BooleanCellValue.ToString();
             }
         }
 
