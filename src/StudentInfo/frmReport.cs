@@ -255,7 +255,7 @@ namespace StudentInfo
             List<string> classes = new List<string>();
 
             students.ForEach(x => {
-                if((decimal)x.grade == nud_grade.Value)
+                if(x.grade == nud_grade.Value)
                 {
                     string c_name = x.class_name;
                     if (!classes.Contains(c_name)) { classes.Add(c_name); }
@@ -312,8 +312,7 @@ namespace StudentInfo
 
         private void cbx_archive_only_CheckedChanged(object sender, EventArgs e)
         {
-            bool b = cbx_archive_only.Checked;
-            cbx_selection_archive.Enabled = !b;
+            cbx_selection_archive.Enabled = !cbx_archive_only.Checked;
             // Only-archived and include-archived can't both be on; only-archived wins.
             if (!cbx_selection_archive.Enabled)
             {
